@@ -8,4 +8,38 @@ public class AdController : MonoBehaviour
     /// </summary>
     const string MY_BANNERS_AD_UNIT_ID = "ca-app-pub-0000000000000000/0000000000";
     const string MY_INTERSTISIALS_AD_UNIT_ID = "ca-app-pub-0000000000000000/1111111111";
+
+    public static AdController instance;
+    InterstitialAd interstitial;
+
+    void Awake()
+    {
+        if (instance == null)
+        {
+            instance = this;
+        }
+    }
+
+    void Start()
+    {
+        BannerView bannerView = new BannerView(MY_BANNERS_AD_UNIT_ID, AdSize.Banner, AdPosition.Bottom);
+        bannerView.LoadAd(new AdRequest.Builder().Build());
+        RequestInterstitial();
+    }
+
+    //request for the next interstitial ad
+    public void RequestInterstitial()
+    {
+        interstitial = new InterstitialAd(MY_INTERSTISIALS_AD_UNIT_ID);
+        interstitial.LoadAd(new AdRequest.Builder().Build());
+    }
+
+    //show the interstitial ad once it is loaded
+    public void ShowInterstitial()
+    {
+        if (interstitial.IsLoaded())
+        {
+            interstitial.Show();
+        }
+    }
 }

@@ -174,8 +174,8 @@ public class CharacterSelectionController : MonoBehaviour
         print("Display Ad");
         // Show the loaded interstitial before requesting the next one, so a new ad is loading for
         // the following return to the menu.
-        GoogleMobileAdsDemoScript.instance.ShowInterstitial();
-        GoogleMobileAdsDemoScript.instance.RequestInterstitial();
+        AdController.instance.ShowInterstitial();
+        AdController.instance.RequestInterstitial();
         ActiveScreen(1);
     }
 

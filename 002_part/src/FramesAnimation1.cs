@@ -1,0 +1,1 @@
+public class FramesAnimation1 : FramesAnimation<FramesAnimation1> { }

@@ -1,0 +1,1 @@
+public class FramesAnimation10 : FramesAnimation<FramesAnimation10> { }

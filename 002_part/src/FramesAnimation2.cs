@@ -1,0 +1,1 @@
+public class FramesAnimation2 : FramesAnimation<FramesAnimation2> { }

@@ -1,0 +1,1 @@
+public class FramesAnimation3 : FramesAnimation<FramesAnimation3> { }

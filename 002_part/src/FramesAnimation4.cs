@@ -1,0 +1,1 @@
+public class FramesAnimation4 : FramesAnimation<FramesAnimation4> { }

@@ -1,0 +1,1 @@
+public class FramesAnimation5 : FramesAnimation<FramesAnimation5> { }

@@ -1,0 +1,1 @@
+public class FramesAnimation6 : FramesAnimation<FramesAnimation6> { }

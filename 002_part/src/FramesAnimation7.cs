@@ -1,0 +1,1 @@
+public class FramesAnimation7 : FramesAnimation<FramesAnimation7> { }

@@ -1,0 +1,1 @@
+public class FramesAnimation8 : FramesAnimation<FramesAnimation8> { }

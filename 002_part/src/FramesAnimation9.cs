@@ -1,0 +1,1 @@
+public class FramesAnimation9 : FramesAnimation<FramesAnimation9> { }
