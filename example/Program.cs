@@ -48,7 +48,6 @@ while ((line = Console.ReadLine()) != null)
 {
     Input.keysDown.Clear();
     Input.keysHeld.Clear();
-    string[] words = line.Split(' ');
     if (line == line.ToLowerInvariant())
     {
         Input.keysDown.Add(line);
@@ -56,6 +55,7 @@ while ((line = Console.ReadLine()) != null)
     }
     else
     {
+        string[] words = line.Split(' ');
         foreach (var receiver in new[] { controllerObject, game })
         {
             if (words.Length > 1)
