@@ -7,7 +7,7 @@ public class AdController : MonoBehaviour
     /// Ad unit IDs for banner and interstitial formats, in AdMob's publisher/unit form.
     /// </summary>
     const string MY_BANNERS_AD_UNIT_ID = "ca-app-pub-0000000000000000/0000000000";
-    const string MY_INTERSTISIALS_AD_UNIT_ID = "ca-app-pub-0000000000000000/1111111111";
+    const string MY_INTERSTITIALS_AD_UNIT_ID = "ca-app-pub-0000000000000000/1111111111";
 
     public static AdController instance;
     InterstitialAd interstitial;
@@ -30,7 +30,7 @@ public class AdController : MonoBehaviour
     //request for the next interstitial ad
     public void RequestInterstitial()
     {
-        interstitial = new InterstitialAd(MY_INTERSTISIALS_AD_UNIT_ID);
+        interstitial = new InterstitialAd(MY_INTERSTITIALS_AD_UNIT_ID);
         interstitial.LoadAd(new AdRequest.Builder().Build());
     }
 
